@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-public class JobTests {
+public class MenuTests {
 
 	[Theory]
 	[InlineData ("Play OnMouseUp", "Play plays beep|Level Game loaded")]
@@ -15,7 +15,7 @@ public class JobTests {
 	[InlineData ("Music OnAction1|Music OnGUI", "nomusic saved as 1")]
 	[InlineData ("Store OnMouseUp", "Level unibillDemo loaded")]
 	[InlineData ("Play OnMouseEnter|Play OnMouseExit", "Play plays hover|Play turns grey|Play turns white")]
-	public void JobPrintsWhatThePlayerSeesAndHears (string input, string output)
+	public void PrintsWhatThePlayerSeesAndHears (string input, string output)
 	{
 		var printed = new StringWriter ();
 		Console.SetIn (new StringReader (input.Replace ('|', '\n')));
